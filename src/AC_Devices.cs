@@ -43,7 +43,7 @@ namespace PelleRio
         {
             try
             {
-                udpClient.Client.Bind(new IPEndPoint(IPAddress.Broadcast, UDPPort));
+                udpClient.Client.Bind(new IPEndPoint(IPAddress.Any, UDPPort));
             }
             catch (System.Exception)
             {

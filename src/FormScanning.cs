@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace PelleRio
+{
+    /// <summary>
+    /// Shown while a scan runs: waits wait_time ms (a board that was just rebooted needs the
+    /// time to start again), scans off the UI thread and closes itself.
+    /// </summary>
+    public partial class FormScanning : Form
+    {
+        public List<AC_device> devices;
+
+        AC_Devices ac_device;
+        string IPAddress;
+        ushort wait_time;
+
+        public FormScanning(AC_Devices ac_device, string IPAddress, ushort wait_time)
+        {
+            InitializeComponent();
+            this.ac_device = ac_device;
+            this.IPAddress = IPAddress;
+            this.wait_time = wait_time;
+            // The device list itself, so that row n of the main list is deviceList[n].
+            devices = ac_device.deviceList;
+        }
+
+        private void FormScanning_Shown(object sender, System.EventArgs e)
+        {
+            bkgndWorkerScan.RunWorkerAsync();
+        }
+
+        private void bkgndWorkerScan_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Thread.Sleep(wait_time);
+            devices = ac_device.ScanDevices(IPAddress);
+        }
+
+        private void bkgndWorkerScan_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            Close();
+        }
+    }
+}

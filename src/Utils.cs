@@ -1,0 +1,19 @@
+using System.Linq;
+
+namespace PelleRio
+{
+    public static class Utils
+    {
+        /// <summary>
+        /// True for a dotted IPv4 address: four numbers from 0 to 255.
+        /// </summary>
+        public static bool Validate(string address)
+        {
+            if (address == null) return false;
+            string[] parts = address.Split('.');
+            if (parts.Length != 4) return false;
+            byte value;
+            return parts.All(p => p.Length > 0 && p.All(c => c >= '0' && c <= '9') && byte.TryParse(p, out value));
+        }
+    }
+}
