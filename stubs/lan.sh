@@ -3,8 +3,9 @@
 # the stand-in boards and nothing else. Namespace pc (10.77.0.1/24, bridge br0, default route on
 # it) is where the program and the tests run; b1 (10.77.0.11) and b2 (10.77.0.12) each run one
 # stand-in board (Board/Program.cs).
-# Usage: bash stubs/lan.sh up|down   (as root; up lays the LAN out anew, down ends only the boards
-# it started and removes the namespaces)
+# Usage, as root: bash stubs/lan.sh up|down|run COMMAND...   (up lays the LAN out anew; down ends
+# only the boards it started and removes the namespaces; run lays it out, runs COMMAND in pc, takes
+# it down and exits with COMMAND's status)
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
 state=${TMPDIR:-/tmp}/pellerio-lan
@@ -49,4 +50,12 @@ up() {
     sleep 2
 }
 
-"$1"
+run() {
+    up
+    local status=0
+    ip netns exec pc "$@" || status=$?
+    down
+    return $status
+}
+
+"$@"
