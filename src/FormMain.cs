@@ -619,8 +619,9 @@ namespace PelleRio
 
 		private void bkgndWorkerRssi_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
-			// Same 20-per-icon step as the SSID list, e.g. 60 / 20 gives icon 3.
-			checkBoxRssi.ImageIndex = e.ProgressPercentage / 20;
+			// Same 20-per-icon step and clamp as the SSID list, e.g. 60 / 20 gives icon 3 and -45 dBm
+			// (110) gives 5, clamped to 4.
+			checkBoxRssi.ImageIndex = Math.Max(0, Math.Min(4, e.ProgressPercentage / 20));
 			// Alternating "." and " " on each report shows that polling is still running even when
 			// the icon stays the same.
 			rssiState = !rssiState;
