@@ -445,7 +445,11 @@ namespace PelleRio
 
         private void linkStatus_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start("https://www.vendor.example");
+            // Mono (6.8) finds xdg-open for a URL but never starts it, so there it is started directly.
+            if (Type.GetType("Mono.Runtime") != null)
+                Process.Start("xdg-open", "https://www.vendor.example");
+            else
+                Process.Start("https://www.vendor.example");
         }
 
         private void linkVendor_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
