@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Text;
 
 namespace PelleRio
 {
@@ -23,9 +22,7 @@ namespace PelleRio
         public AC_device(IPAddress address, byte[] id)
         {
             this.address = address;
-            int length = Math.Min(id.Length, 8);
-            int end = Array.IndexOf(id, (byte)0, 0, length);
-            serial = Encoding.ASCII.GetString(id, 0, end < 0 ? length : end);
+            serial = Utils.ASCIIString(id, 0, 8);
             if (id.Length > 8) Array.Copy(id, 8, version, 0, Math.Min(id.Length - 8, 3));
         }
 

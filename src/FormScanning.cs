@@ -35,7 +35,7 @@ namespace PelleRio
         private void bkgndWorkerScan_DoWork(object sender, DoWorkEventArgs e)
         {
             Thread.Sleep(wait_time);
-            devices = ac_device.ScanDevices(IPAddress);
+            ac_device.ScanDevices(IPAddress);
         }
 
         private void bkgndWorkerScan_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

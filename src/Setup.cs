@@ -70,8 +70,8 @@ namespace PelleRio
         public bool WiFi_Enabled() { return Flag(1); }
         public bool WiFi_SmartAP() { return Flag(2); }
         public bool WiFi_KeepOn() { return Flag(3); }
-        public string WiFi_SSID() { return GetString(SSIDOffset, SSIDLength); }
-        public string WiFi_Pass() { return GetString(PassOffset, PassLength); }
+        public string WiFi_SSID() { return Utils.ASCIIString(buffer, SSIDOffset, SSIDLength); }
+        public string WiFi_Pass() { return Utils.ASCIIString(buffer, PassOffset, PassLength); }
         public bool WiFi_DHCP() { return Flag(4); }
         public string WiFi_IPAddress() { return Address(WiFiAddressOffset); }
         public string WiFi_Netmask() { return Address(WiFiAddressOffset + 4); }
@@ -104,12 +104,6 @@ namespace PelleRio
                 Array.Copy(bytes, 0, buffer, offset, 4);
                 offset += 4;
             }
-        }
-
-        string GetString(int offset, int length)
-        {
-            int end = Array.IndexOf(buffer, (byte)0, offset, length);
-            return Encoding.ASCII.GetString(buffer, offset, (end < 0 ? offset + length : end) - offset);
         }
 
         void SetString(int offset, int length, string value)

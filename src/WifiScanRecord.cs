@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 
 namespace PelleRio
 {
@@ -16,9 +15,7 @@ namespace PelleRio
         public WifiScanRecord(byte[] record)
         {
             rssi = (sbyte)record[0];
-            int length = Math.Min(record.Length - 1, 32);
-            int end = Array.IndexOf(record, (byte)0, 1, length);
-            ssid = Encoding.ASCII.GetString(record, 1, (end < 0 ? length + 1 : end) - 1);
+            ssid = Utils.ASCIIString(record, 1, 32);
         }
 
         public void print()

@@ -9,7 +9,7 @@
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
 state=${TMPDIR:-/tmp}/pellerio-lan
-board=${BOARD:-$here/Board/bin/Debug/net48/Board.exe}
+board_exe=${BOARD:-$here/Board/bin/Debug/net48/Board.exe}
 
 down() {
     for pidfile in "$state"/*.pid; do
@@ -32,7 +32,7 @@ board() {
     ip -n "$ns" addr add "$address/24" dev eth0
     ip -n "$ns" link set lo up
     ip -n "$ns" link set eth0 up
-    ip netns exec "$ns" mono "$board" "$@" >"$state/$ns.log" 2>&1 &
+    ip netns exec "$ns" mono "$board_exe" "$@" >"$state/$ns.log" 2>&1 &
     echo $! >"$state/$ns.pid"
 }
 
