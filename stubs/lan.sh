@@ -14,7 +14,9 @@ board_exe=${BOARD:-$here/Board/bin/Debug/net48/Board.exe}
 down() {
     for pidfile in "$state"/*.pid; do
         [ -e "$pidfile" ] || continue
-        kill "$(cat "$pidfile")" 2>/dev/null || true
+        pid=$(cat "$pidfile")
+        # A pid file left from an earlier boot may name another program by now.
+        if grep -q Board.exe "/proc/$pid/cmdline" 2>/dev/null; then kill "$pid"; fi
         rm -f "$pidfile"
     done
     for ns in b1 b2 pc; do
