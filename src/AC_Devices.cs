@@ -418,8 +418,6 @@ namespace PelleRio
         {
             try
             {
-                Int32 mask = BitConverter.ToInt32(new byte[] { 255, 255, 255, 0 }, 0);
-                Int32 subnet = BitConverter.ToInt32(remoteAddr.GetAddressBytes(), 0) | ~mask;
                 foreach (NetworkInterface intf in NetworkInterface.GetAllNetworkInterfaces())
                 {
                     if (intf.NetworkInterfaceType == NetworkInterfaceType.Wireless80211 ||
@@ -429,6 +427,8 @@ namespace PelleRio
                         {
                             if (addrInfo.Address.AddressFamily == AddressFamily.InterNetwork)
                             {
+                                Int32 mask = BitConverter.ToInt32(addrInfo.IPv4Mask.GetAddressBytes(), 0);
+                                Int32 subnet = BitConverter.ToInt32(remoteAddr.GetAddressBytes(), 0) | ~mask;
                                 Int32 addr = BitConverter.ToInt32(addrInfo.Address.GetAddressBytes(), 0) | ~mask;
                                 if (subnet == addr)
                                     return addrInfo.Address;
@@ -445,7 +445,7 @@ namespace PelleRio
         {
             try
             {
-                FileStream fs = File.Open(filename, FileMode.Open);
+                FileStream fs = File.OpenRead(filename);
                 int fsize = (int)fs.Length;
             
                 BinaryReader reader = new BinaryReader(fs);
@@ -467,6 +467,7 @@ namespace PelleRio
                 }
                 catch (System.Exception e1)
                 {
+                    updateSocket.Close();
                     throw new InvalidOperationException("Socket listen failed!", e1);
                 }
             
@@ -537,7 +538,12 @@ namespace PelleRio
                     throw;
                 }
             
-                // Start upload
+                // Start upload, once the board has connected back (10 s at most)
+                if (!updateSocket.Poll(10000000, SelectMode.SelectRead))
+                {
+                    updateSocket.Close();
+                    throw new InvalidOperationException("No response from host!");
+                }
                 Socket ds = updateSocket.Accept();
                 ds.ReceiveTimeout = 2000;
                 ds.SendTimeout = 2000;

@@ -299,12 +299,12 @@ namespace PelleRio
                 return;
             }
 
+            this.Cursor = Cursors.WaitCursor;
             if (ac_device.ReadSetup(listViewDevices.SelectedIndices[0]))
             {
-                this.Cursor = Cursors.WaitCursor;
                 setSetup(ac_device.deviceList[listViewDevices.SelectedIndices[0]].setup);
-                this.Cursor = Cursors.Arrow;
             }
+            this.Cursor = Cursors.Arrow;
         }
 
         private void buttonReboot_Click(object sender, EventArgs e)
@@ -424,12 +424,13 @@ namespace PelleRio
             newSetup.Set(dhcp, IPAddress, Netmask, Gateway, Server);
             newSetup.Set(wifi_enabled, wifi_smartap, wifi_keepon, wifi_ssid, wifi_pass, wifi_dhcp, wifi_IPAddress, wifi_Netmask, wifi_Gateway, wifi_Server);
 
-            if (ac_device.WriteSetup(listViewDevices.SelectedIndices[0], newSetup))
+            bool written = ac_device.WriteSetup(listViewDevices.SelectedIndices[0], newSetup);
+            if (written)
             {
                 MessageBox.Show("Write setup done.\nThe board will be rebooted to activate the changes!" + emptystr, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.None);
             }
 
-            if (ac_device.Reboot(listViewDevices.SelectedIndices[0]))
+            if (written && ac_device.Reboot(listViewDevices.SelectedIndices[0]))
             {
                 // After the reboot the board may join the configured WiFi network, so the
                 // broadcast scan only reaches it from that network.
@@ -583,7 +584,8 @@ namespace PelleRio
 					text = comboBoxSetupWiFiSSID.Items[e.Index].ToString();
 				}
 				// Text starts after the icon column and is centred vertically in the row.
-				e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds.Left + imageListWifi.ImageSize.Width, e.Bounds.Top + (e.Bounds.Height - e.Font.GetHeight(e.Graphics)) / 2);
+				using (SolidBrush brush = new SolidBrush(e.ForeColor))
+					e.Graphics.DrawString(text, e.Font, brush, e.Bounds.Left + imageListWifi.ImageSize.Width, e.Bounds.Top + (e.Bounds.Height - e.Font.GetHeight(e.Graphics)) / 2);
 			}
 		}
 
