@@ -464,9 +464,10 @@ namespace PelleRio
 
 		private void tabControlNetworkSettings_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// Index 1 is the WiFi tab. The scan runs only while the SSID list is empty. setSetup
-			// clears the list, so the next visit to the tab after a new read scans again.
-			if (tabControlNetworkSettings.SelectedIndex == 1 && comboBoxSetupWiFiSSID.Items.Count == 0)
+			// Index 1 is the WiFi tab. The scan runs only while the SSID list is empty and no scan is
+			// running. setSetup clears the list, so the next visit to the tab after a new read scans
+			// again.
+			if (tabControlNetworkSettings.SelectedIndex == 1 && comboBoxSetupWiFiSSID.Items.Count == 0 && !bkgndWorkerWifiSearch.IsBusy)
 			{
 				this.Cursor = Cursors.WaitCursor;
 				comboBoxSetupWiFiSSID.Items.Clear();
@@ -474,8 +475,8 @@ namespace PelleRio
 				checkBoxRssi.Enabled = false;
 				checkBoxRssi.Checked = false;
 				checkBoxRssi.Refresh();
-				// Stops RSSI polling before the network scan, because both workers call WifiScan
-				// on the same device.
+				// Stops RSSI polling before the network scan, which waits for its last round,
+				// because both workers call WifiScan on the same device.
 				bkgndWorkerRssi.CancelAsync();
 				// The device list stays disabled while the scan runs so the selection cannot
 				// change. The completion handler enables it again on every outcome.
@@ -488,6 +489,7 @@ namespace PelleRio
 
 		private void bkgndWorkerWifiSearch_DoWork(object sender, DoWorkEventArgs e)
 		{
+			while (bkgndWorkerRssi.IsBusy) Thread.Sleep(50);
 			ac_device.WifiScan((int)e.Argument, AC_Devices.ScanType.Normal, 300);
 		}
 
@@ -599,7 +601,8 @@ namespace PelleRio
 					checkBoxRssi.Checked = false;
 					return;
 				}
-				bkgndWorkerRssi.RunWorkerAsync(listViewDevices.SelectedIndices[0]);
+				// Rechecked before the last round ended: the completion handler starts it again.
+				if (!bkgndWorkerRssi.IsBusy) bkgndWorkerRssi.RunWorkerAsync(listViewDevices.SelectedIndices[0]);
 			}
 			else
 			{
@@ -647,6 +650,10 @@ namespace PelleRio
 				{
 					MessageBox.Show(this, e.Error.Message, "Ralrilix    Board Configuration", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
+			}
+			else if (checkBoxRssi.Checked)
+			{
+				bkgndWorkerRssi.RunWorkerAsync(listViewDevices.SelectedIndices[0]);
 			}
 		}
 

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,6 +27,30 @@ namespace PelleRio.Tests
             Assert.Single(ac_device.ScanDevices(Board));
             ac_device.deviceList[0].authkey = key;
             return ac_device;
+        }
+
+        // The main window once its first scan has selected the first board, RX100231.
+        static FormMain MainWindow()
+        {
+            FormMain form = new FormMain();
+            form.Show();
+            Pump(() => Field<ListView>(form, "listViewDevices").SelectedIndices.Count > 0);
+            Field<AC_Devices>(form, "ac_device").deviceList[0].authkey = Key;
+            return form;
+        }
+
+        static T Field<T>(FormMain form, string name)
+        {
+            return (T)typeof(FormMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         [Fact]
@@ -84,6 +110,20 @@ namespace PelleRio.Tests
         }
 
         [Fact]
+        public void WifiTabScansOnceWhenLeftAndOpenedAgainDuringTheScan()
+        {
+            FormMain form = MainWindow();
+            Field<Button>(form, "buttonReadSetup").PerformClick();
+            TabControl tabs = Field<TabControl>(form, "tabControlNetworkSettings");
+            tabs.SelectedIndex = 1;
+            tabs.SelectedIndex = 0;
+            tabs.SelectedIndex = 1;
+            ComboBox ssids = Field<ComboBox>(form, "comboBoxSetupWiFiSSID");
+            Pump(() => ssids.Items.Count > 0);
+            Assert.Equal(new[] { "Lab", "Warehouse" }, ssids.Items.Cast<WifiScanRecord>().Select(r => r.ssid));
+        }
+
+        [Fact]
         public void SignalMonitorReadsTheCurrentNetworkOnceWiFiIsOn()
         {
             AC_Devices ac_device = Connect();
@@ -98,6 +138,34 @@ namespace PelleRio.Tests
             ac_device.WifiScan(0, AC_Devices.ScanType.Current, 300);
             Assert.Equal(-58, ac_device.deviceList[0].wifiCurrent.rssi);
             Assert.True(ac_device.Reset(0));
+        }
+
+        [Fact]
+        public void SignalMonitorGoesOnWhenUncheckedAndCheckedWithinARound()
+        {
+            FormMain form = MainWindow();
+            AC_Devices ac_device = Field<AC_Devices>(form, "ac_device");
+            Setup setup = new Setup();
+            setup.Set(true, "", "", "", "");
+            setup.Set(true, false, false, "Lab", "labpass1", true, "", "", "", "");
+            Assert.True(ac_device.WriteSetup(0, setup));
+            CheckBox rssi = Field<CheckBox>(form, "checkBoxRssi");
+            BackgroundWorker worker = Field<BackgroundWorker>(form, "bkgndWorkerRssi");
+            try
+            {
+                rssi.Checked = true;
+                rssi.Checked = false;
+                rssi.Checked = true;
+                Pump(() => false);
+                Assert.True(worker.IsBusy);
+                Assert.Equal(4, rssi.ImageIndex);
+            }
+            finally
+            {
+                rssi.Checked = false;
+                Pump(() => !worker.IsBusy);
+                Assert.True(ac_device.Reset(0));
+            }
         }
 
         [Fact]
