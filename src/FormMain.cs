@@ -197,6 +197,11 @@ namespace PelleRio
 
             buttonUpdate.Enabled = false;
             buttonUpdate.Refresh();
+            // Mono raises no SelectedIndexChanged when the list is cleared, so RSSI polling and the
+            // old board's settings are stopped here, as that handler does.
+            checkBoxRssi.Checked = false;
+            checkBoxRssi.Enabled = false;
+            groupBoxNetworkSettings.Enabled = false;
 
             // Callers that have just rebooted, reset or updated the board pass 5000; a plain scan
             // passes 0.
