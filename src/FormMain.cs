@@ -18,7 +18,7 @@ namespace PelleRio
         /// </summary>
         private const string emptystr = "                          ";
 
-        AC_Devices ac_device = new AC_Devices();
+        AC_Devices ac_devices = new AC_Devices();
         bool comboResized = false;
         private const int comboMargin = 4;
 		private bool rssiState = true;
@@ -118,17 +118,17 @@ namespace PelleRio
             if (listViewDevices.SelectedIndices.Count > 0)
             {
                 int n = listViewDevices.SelectedIndices[0];
-                textBoxSerial.Text = ac_device.deviceList[n].Serial();
-                textBoxVersion.Text = ac_device.deviceList[n].Version();
-                textBoxIPAddress.Text = ac_device.deviceList[n].IPAddress();
+                textBoxSerial.Text = ac_devices.deviceList[n].Serial();
+                textBoxVersion.Text = ac_devices.deviceList[n].Version();
+                textBoxIPAddress.Text = ac_devices.deviceList[n].IPAddress();
                 buttonReadSetup.Enabled = true;
                 buttonReboot.Enabled = true;
                 buttonUpdate.Enabled = true;
                 // The settings panel is shown only once the board's setup has been read; otherwise
                 // it stays hidden until Read.
-                if (ac_device.deviceList[n].setup.IsUpdated())
+                if (ac_devices.deviceList[n].setup.IsUpdated())
                 {
-                    setSetup(ac_device.deviceList[n].setup);
+                    setSetup(ac_devices.deviceList[n].setup);
                 }
                 else
                 {
@@ -205,7 +205,7 @@ namespace PelleRio
 
             // Callers that have just rebooted, reset or updated the board pass 5000; a plain scan
             // passes 0.
-            FormScanning formScanning = new FormScanning(ac_device, IPAddress, wait_time);
+            FormScanning formScanning = new FormScanning(ac_devices, IPAddress, wait_time);
             formScanning.StartPosition = FormStartPosition.CenterParent;
             formScanning.ShowDialog();
 
@@ -213,7 +213,7 @@ namespace PelleRio
 
             for (int i = 0; i < devices.Count; i++)
             {
-                // List position n must match ac_device.deviceList[n], since every handler indexes
+                // List position n must match ac_devices.deviceList[n], since every handler indexes
                 // the device list by the selected row.
                 listViewDevices.Items.Add(devices[i].Serial() + "  [" + devices[i].address.ToString() + "]");
             }
@@ -271,7 +271,7 @@ namespace PelleRio
         /// </summary>
         private bool AuthKey(int index)
         {
-            if(ac_device.deviceList[index].authkey != "")
+            if(ac_devices.deviceList[index].authkey != "")
             {
                 return true;
             }
@@ -285,7 +285,7 @@ namespace PelleRio
             }
             else if(authkey.Length == 6)
             {
-                ac_device.deviceList[index].authkey = authkey;
+                ac_devices.deviceList[index].authkey = authkey;
                 return true;
             }
             else
@@ -305,9 +305,9 @@ namespace PelleRio
             }
 
             this.Cursor = Cursors.WaitCursor;
-            if (ac_device.ReadSetup(listViewDevices.SelectedIndices[0]))
+            if (ac_devices.ReadSetup(listViewDevices.SelectedIndices[0]))
             {
-                setSetup(ac_device.deviceList[listViewDevices.SelectedIndices[0]].setup);
+                setSetup(ac_devices.deviceList[listViewDevices.SelectedIndices[0]].setup);
             }
             this.Cursor = Cursors.Arrow;
         }
@@ -322,7 +322,7 @@ namespace PelleRio
             if (MessageBox.Show("The board will be rebooted now.\nPress OK to confirm.", Application.ProductName, MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             this.Cursor = Cursors.WaitCursor;
-            if (ac_device.Reboot(listViewDevices.SelectedIndices[0]))
+            if (ac_devices.Reboot(listViewDevices.SelectedIndices[0]))
             {
                 Connect(5000, "<broadcast>");
             }
@@ -353,7 +353,7 @@ namespace PelleRio
                 return;
             }
 
-            FormUpdate formUpdate = new FormUpdate(ac_device, listViewDevices.SelectedIndices[0], openFileDialog1.FileName, 4000);
+            FormUpdate formUpdate = new FormUpdate(ac_devices, listViewDevices.SelectedIndices[0], openFileDialog1.FileName, 4000);
             formUpdate.StartPosition = FormStartPosition.CenterParent;
             formUpdate.ShowDialog(this);
             if (formUpdate.result)
@@ -372,7 +372,7 @@ namespace PelleRio
             if (MessageBox.Show("Network and WiFi will be reset to factory settings. Press OK to confirm.", Application.ProductName, MessageBoxButtons.OKCancel) == DialogResult.Cancel) return;
 
             this.Cursor = Cursors.WaitCursor;
-            if (ac_device.Reset(listViewDevices.SelectedIndices[0]))
+            if (ac_devices.Reset(listViewDevices.SelectedIndices[0]))
             {
                 Connect(5000, "<broadcast>");
             }
@@ -429,13 +429,13 @@ namespace PelleRio
             newSetup.Set(dhcp, IPAddress, Netmask, Gateway, Server);
             newSetup.Set(wifi_enabled, wifi_smartap, wifi_keepon, wifi_ssid, wifi_pass, wifi_dhcp, wifi_IPAddress, wifi_Netmask, wifi_Gateway, wifi_Server);
 
-            bool written = ac_device.WriteSetup(listViewDevices.SelectedIndices[0], newSetup);
+            bool written = ac_devices.WriteSetup(listViewDevices.SelectedIndices[0], newSetup);
             if (written)
             {
                 MessageBox.Show("Write setup done.\nThe board will be rebooted to activate the changes!" + emptystr, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.None);
             }
 
-            if (written && ac_device.Reboot(listViewDevices.SelectedIndices[0]))
+            if (written && ac_devices.Reboot(listViewDevices.SelectedIndices[0]))
             {
                 // After the reboot the board may join the configured WiFi network, so the
                 // broadcast scan only reaches it from that network.
@@ -495,7 +495,7 @@ namespace PelleRio
 		private void bkgndWorkerWifiSearch_DoWork(object sender, DoWorkEventArgs e)
 		{
 			while (bkgndWorkerRssi.IsBusy) Thread.Sleep(50);
-			ac_device.WifiScan((int)e.Argument, AC_Devices.ScanType.Normal, 300);
+			ac_devices.WifiScan((int)e.Argument, AC_Devices.ScanType.Normal, 300);
 		}
 
 		private void bkgndWorkerWifiSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -515,7 +515,7 @@ namespace PelleRio
 					comboBoxSetupWiFiSSID.Items.Clear();
 					if (listViewDevices.SelectedIndices.Count > 0)
 					{
-						foreach (WifiScanRecord r in ac_device.deviceList[listViewDevices.SelectedIndices[0]].wifiList)
+						foreach (WifiScanRecord r in ac_devices.deviceList[listViewDevices.SelectedIndices[0]].wifiList)
 						{
 							comboBoxSetupWiFiSSID.Items.Add(r);
 						}
@@ -620,10 +620,10 @@ namespace PelleRio
 			// Polls until CancelAsync is called. Each round is one scan plus a 500 ms pause.
 			while (!bkgndWorkerRssi.CancellationPending)
 			{
-				ac_device.WifiScan((int)e.Argument, AC_Devices.ScanType.Current, 300);
+				ac_devices.WifiScan((int)e.Argument, AC_Devices.ScanType.Current, 300);
 				// Reports the signal as (rssi + 100) * 2, e.g. -70 dBm becomes 60; the progress
 				// handler divides by 20 to pick the icon, so the step matches the SSID list icons.
-				bkgndWorkerRssi.ReportProgress((ac_device.deviceList[(int)e.Argument].wifiCurrent.rssi + 100) * 2);
+				bkgndWorkerRssi.ReportProgress((ac_devices.deviceList[(int)e.Argument].wifiCurrent.rssi + 100) * 2);
 				Thread.Sleep(500);
 			}
 			// Marks the run as cancelled so the completion handler shows no error box when polling

@@ -13,18 +13,18 @@ namespace PelleRio
     {
         public List<AC_device> devices;
 
-        AC_Devices ac_device;
+        AC_Devices ac_devices;
         string IPAddress;
         ushort wait_time;
 
-        public FormScanning(AC_Devices ac_device, string IPAddress, ushort wait_time)
+        public FormScanning(AC_Devices ac_devices, string IPAddress, ushort wait_time)
         {
             InitializeComponent();
-            this.ac_device = ac_device;
+            this.ac_devices = ac_devices;
             this.IPAddress = IPAddress;
             this.wait_time = wait_time;
             // The device list itself, so that row n of the main list is deviceList[n].
-            devices = ac_device.deviceList;
+            devices = ac_devices.deviceList;
         }
 
         private void FormScanning_Shown(object sender, System.EventArgs e)
@@ -35,7 +35,7 @@ namespace PelleRio
         private void bkgndWorkerScan_DoWork(object sender, DoWorkEventArgs e)
         {
             Thread.Sleep(wait_time);
-            ac_device.ScanDevices(IPAddress);
+            ac_devices.ScanDevices(IPAddress);
         }
 
         private void bkgndWorkerScan_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

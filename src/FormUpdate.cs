@@ -12,15 +12,15 @@ namespace PelleRio
     {
         public bool result = false;
 
-        AC_Devices ac_device;
+        AC_Devices ac_devices;
         int index;
         string filename;
         int port;
 
-        public FormUpdate(AC_Devices ac_device, int index, string filename, int port)
+        public FormUpdate(AC_Devices ac_devices, int index, string filename, int port)
         {
             InitializeComponent();
-            this.ac_device = ac_device;
+            this.ac_devices = ac_devices;
             this.index = index;
             this.filename = filename;
             this.port = port;
@@ -34,7 +34,7 @@ namespace PelleRio
 
         private void bkgndWorkerUpdate_DoWork(object sender, DoWorkEventArgs e)
         {
-            ac_device.Update(index, port, filename, bkgndWorkerUpdate);
+            ac_devices.Update(index, port, filename, bkgndWorkerUpdate);
         }
 
         private void bkgndWorkerUpdate_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -23,10 +23,10 @@ namespace PelleRio.Tests
 
         static AC_Devices Connect(string key = Key)
         {
-            AC_Devices ac_device = new AC_Devices();
-            Assert.Single(ac_device.ScanDevices(Board));
-            ac_device.deviceList[0].authkey = key;
-            return ac_device;
+            AC_Devices ac_devices = new AC_Devices();
+            Assert.Single(ac_devices.ScanDevices(Board));
+            ac_devices.deviceList[0].authkey = key;
+            return ac_devices;
         }
 
         // The main window once its first scan has selected the first board, RX100231.
@@ -35,7 +35,7 @@ namespace PelleRio.Tests
             FormMain form = new FormMain();
             form.Show();
             Pump(() => Field<ListView>(form, "listViewDevices").SelectedIndices.Count > 0);
-            Field<AC_Devices>(form, "ac_device").deviceList[0].authkey = Key;
+            Field<AC_Devices>(form, "ac_devices").deviceList[0].authkey = Key;
             return form;
         }
 
@@ -63,25 +63,25 @@ namespace PelleRio.Tests
         [Fact]
         public void ConnectScansOneAddressThroughTheScanningBox()
         {
-            AC_Devices ac_device = new AC_Devices();
-            FormScanning formScanning = new FormScanning(ac_device, Board, 0);
+            AC_Devices ac_devices = new AC_Devices();
+            FormScanning formScanning = new FormScanning(ac_devices, Board, 0);
             formScanning.ShowDialog();
-            Assert.Same(ac_device.deviceList, formScanning.devices);
+            Assert.Same(ac_devices.deviceList, formScanning.devices);
             Assert.Equal("RX100231", formScanning.devices.Single().Serial());
         }
 
         [Fact]
         public void SaveWritesWhatReadGivesBack()
         {
-            AC_Devices ac_device = Connect();
+            AC_Devices ac_devices = Connect();
             Setup setup = new Setup();
             setup.Set(false, "10.77.0.12", "255.255.255.0", "10.77.0.1", "10.77.0.1");
             setup.Set(true, false, false, "Warehouse", "secret-pass", true, "", "", "", "");
-            Assert.True(ac_device.WriteSetup(0, setup));
-            Assert.True(ac_device.Reboot(0));
-            Assert.False(ac_device.deviceList[0].setup.IsUpdated());
-            Assert.True(ac_device.ReadSetup(0));
-            Setup read = ac_device.deviceList[0].setup;
+            Assert.True(ac_devices.WriteSetup(0, setup));
+            Assert.True(ac_devices.Reboot(0));
+            Assert.False(ac_devices.deviceList[0].setup.IsUpdated());
+            Assert.True(ac_devices.ReadSetup(0));
+            Setup read = ac_devices.deviceList[0].setup;
             Assert.True(read.IsUpdated());
             Assert.Equal(setup.getBuffer(), read.getBuffer());
             Assert.Equal(new object[] { false, "10.77.0.12", "Warehouse", "secret-pass", true }, new object[] { read.DHCP(), read.IPAddress(), read.WiFi_SSID(), read.WiFi_Pass(), read.WiFi_Enabled() });
@@ -90,23 +90,23 @@ namespace PelleRio.Tests
         [Fact]
         public void DefaultBringsFactorySettingsBack()
         {
-            AC_Devices ac_device = Connect();
+            AC_Devices ac_devices = Connect();
             Setup setup = new Setup();
             setup.Set(false, "10.77.0.12", "255.255.255.0", "10.77.0.1", "10.77.0.1");
             setup.Set(true, false, false, "Lab", "x", false, "10.77.0.40", "255.255.255.0", "10.77.0.1", "10.77.0.1");
-            Assert.True(ac_device.WriteSetup(0, setup));
-            Assert.True(ac_device.Reset(0));
-            Assert.True(ac_device.ReadSetup(0));
-            Setup read = ac_device.deviceList[0].setup;
+            Assert.True(ac_devices.WriteSetup(0, setup));
+            Assert.True(ac_devices.Reset(0));
+            Assert.True(ac_devices.ReadSetup(0));
+            Setup read = ac_devices.deviceList[0].setup;
             Assert.Equal(new object[] { true, false, true, "" }, new object[] { read.DHCP(), read.WiFi_Enabled(), read.WiFi_DHCP(), read.WiFi_SSID() });
         }
 
         [Fact]
         public void WifiScanListsTheNetworksTheBoardSees()
         {
-            AC_Devices ac_device = Connect();
-            ac_device.WifiScan(0, AC_Devices.ScanType.Normal, 300);
-            Assert.Equal(new[] { "Lab -58", "Warehouse -91" }, ac_device.deviceList[0].wifiList.Select(r => r.ssid + " " + r.rssi));
+            AC_Devices ac_devices = Connect();
+            ac_devices.WifiScan(0, AC_Devices.ScanType.Normal, 300);
+            Assert.Equal(new[] { "Lab -58", "Warehouse -91" }, ac_devices.deviceList[0].wifiList.Select(r => r.ssid + " " + r.rssi));
         }
 
         [Fact]
@@ -126,29 +126,29 @@ namespace PelleRio.Tests
         [Fact]
         public void SignalMonitorReadsTheCurrentNetworkOnceWiFiIsOn()
         {
-            AC_Devices ac_device = Connect();
-            Assert.True(ac_device.Reset(0));
-            InvalidOperationException off = Assert.Throws<InvalidOperationException>(() => ac_device.WifiScan(0, AC_Devices.ScanType.Current, 300));
+            AC_Devices ac_devices = Connect();
+            Assert.True(ac_devices.Reset(0));
+            InvalidOperationException off = Assert.Throws<InvalidOperationException>(() => ac_devices.WifiScan(0, AC_Devices.ScanType.Current, 300));
             Assert.Equal("Ethernet connected or WiFi disabled!", off.Message);
 
             Setup setup = new Setup();
             setup.Set(true, "", "", "", "");
             setup.Set(true, false, false, "Lab", "labpass1", true, "", "", "", "");
-            Assert.True(ac_device.WriteSetup(0, setup));
-            ac_device.WifiScan(0, AC_Devices.ScanType.Current, 300);
-            Assert.Equal(-58, ac_device.deviceList[0].wifiCurrent.rssi);
-            Assert.True(ac_device.Reset(0));
+            Assert.True(ac_devices.WriteSetup(0, setup));
+            ac_devices.WifiScan(0, AC_Devices.ScanType.Current, 300);
+            Assert.Equal(-58, ac_devices.deviceList[0].wifiCurrent.rssi);
+            Assert.True(ac_devices.Reset(0));
         }
 
         [Fact]
         public void SignalMonitorGoesOnWhenUncheckedAndCheckedWithinARound()
         {
             FormMain form = MainWindow();
-            AC_Devices ac_device = Field<AC_Devices>(form, "ac_device");
+            AC_Devices ac_devices = Field<AC_Devices>(form, "ac_devices");
             Setup setup = new Setup();
             setup.Set(true, "", "", "", "");
             setup.Set(true, false, false, "Lab", "labpass1", true, "", "", "", "");
-            Assert.True(ac_device.WriteSetup(0, setup));
+            Assert.True(ac_devices.WriteSetup(0, setup));
             CheckBox rssi = Field<CheckBox>(form, "checkBoxRssi");
             BackgroundWorker worker = Field<BackgroundWorker>(form, "bkgndWorkerRssi");
             try
@@ -164,14 +164,14 @@ namespace PelleRio.Tests
             {
                 rssi.Checked = false;
                 Pump(() => !worker.IsBusy);
-                Assert.True(ac_device.Reset(0));
+                Assert.True(ac_devices.Reset(0));
             }
         }
 
         [Fact]
         public void UpdateUploadsTheFileAndReportsProgress()
         {
-            AC_Devices ac_device = Connect();
+            AC_Devices ac_devices = Connect();
             string file = Path.GetTempFileName();
             byte[] firmware = new byte[5000];
             new Random(7).NextBytes(firmware);
@@ -181,7 +181,7 @@ namespace PelleRio.Tests
             worker.ProgressChanged += (s, e) => { lock (progress) progress.Add(e.ProgressPercentage); };
             try
             {
-                ac_device.Update(0, 4000, file, worker);
+                ac_devices.Update(0, 4000, file, worker);
             }
             finally
             {
@@ -194,21 +194,21 @@ namespace PelleRio.Tests
         [Fact]
         public void AKeyTheBoardRefusesIsCleared()
         {
-            AC_Devices ac_device = Connect("wrong1");
-            InvalidOperationException e = Assert.Throws<InvalidOperationException>(() => ac_device.WifiScan(0, AC_Devices.ScanType.Normal, 300));
+            AC_Devices ac_devices = Connect("wrong1");
+            InvalidOperationException e = Assert.Throws<InvalidOperationException>(() => ac_devices.WifiScan(0, AC_Devices.ScanType.Normal, 300));
             Assert.Equal("Invalid authorization key!", e.Message);
-            Assert.Equal("", ac_device.deviceList[0].authkey);
+            Assert.Equal("", ac_devices.deviceList[0].authkey);
         }
 
         [Fact]
         public void ActionsNeedASixCharacterKeyAndABoardInTheList()
         {
-            AC_Devices ac_device = Connect("abc");
-            Assert.False(ac_device.ReadSetup(0));
-            Assert.False(ac_device.Reboot(0));
-            Assert.Equal("Device not authorized!", Assert.Throws<InvalidOperationException>(() => ac_device.Update(0, 4000, "none.bin", null)).Message);
-            Assert.Equal("Device index out of bounds!", Assert.Throws<InvalidOperationException>(() => ac_device.WifiScan(1, AC_Devices.ScanType.Normal, 300)).Message);
-            Assert.False(ac_device.Reset(1));
+            AC_Devices ac_devices = Connect("abc");
+            Assert.False(ac_devices.ReadSetup(0));
+            Assert.False(ac_devices.Reboot(0));
+            Assert.Equal("Device not authorized!", Assert.Throws<InvalidOperationException>(() => ac_devices.Update(0, 4000, "none.bin", null)).Message);
+            Assert.Equal("Device index out of bounds!", Assert.Throws<InvalidOperationException>(() => ac_devices.WifiScan(1, AC_Devices.ScanType.Normal, 300)).Message);
+            Assert.False(ac_devices.Reset(1));
         }
     }
 }
