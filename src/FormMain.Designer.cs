@@ -65,7 +65,7 @@ namespace PelleRio
             this.textBoxSerial = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.buttonReboot = new System.Windows.Forms.Button();
-            this.groupBoxMessageReceived = new System.Windows.Forms.GroupBox();
+            this.groupBoxDevices = new System.Windows.Forms.GroupBox();
             this.listViewDevices = new System.Windows.Forms.ListView();
             this.label3 = new System.Windows.Forms.Label();
             this.textBoxIPAddress = new System.Windows.Forms.TextBox();
@@ -86,7 +86,7 @@ namespace PelleRio
             this.groupBox1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.groupBox3.SuspendLayout();
-            this.groupBoxMessageReceived.SuspendLayout();
+            this.groupBoxDevices.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxConnection)).BeginInit();
             this.SuspendLayout();
             // 
@@ -94,7 +94,7 @@ namespace PelleRio
             // 
             this.panelContent.BackColor = System.Drawing.Color.White;
             this.panelContent.Controls.Add(this.groupBox2);
-            this.panelContent.Controls.Add(this.groupBoxMessageReceived);
+            this.panelContent.Controls.Add(this.groupBoxDevices);
             this.panelContent.Location = new System.Drawing.Point(-10, 48);
             this.panelContent.Name = "panelContent";
             this.panelContent.Size = new System.Drawing.Size(459, 466);
@@ -687,17 +687,17 @@ namespace PelleRio
             this.buttonReboot.UseVisualStyleBackColor = false;
             this.buttonReboot.Click += new System.EventHandler(this.buttonReboot_Click);
             // 
-            // groupBoxMessageReceived
+            // groupBoxDevices
             // 
-            this.groupBoxMessageReceived.Controls.Add(this.listViewDevices);
-            this.groupBoxMessageReceived.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.groupBoxMessageReceived.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.groupBoxMessageReceived.Location = new System.Drawing.Point(18, 9);
-            this.groupBoxMessageReceived.Name = "groupBoxMessageReceived";
-            this.groupBoxMessageReceived.Size = new System.Drawing.Size(162, 454);
-            this.groupBoxMessageReceived.TabIndex = 0;
-            this.groupBoxMessageReceived.TabStop = false;
-            this.groupBoxMessageReceived.Text = "Devices";
+            this.groupBoxDevices.Controls.Add(this.listViewDevices);
+            this.groupBoxDevices.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.groupBoxDevices.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.groupBoxDevices.Location = new System.Drawing.Point(18, 9);
+            this.groupBoxDevices.Name = "groupBoxDevices";
+            this.groupBoxDevices.Size = new System.Drawing.Size(162, 454);
+            this.groupBoxDevices.TabIndex = 0;
+            this.groupBoxDevices.TabStop = false;
+            this.groupBoxDevices.Text = "Devices";
             // 
             // listViewDevices
             // 
@@ -867,7 +867,7 @@ namespace PelleRio
             this.tabPage2.PerformLayout();
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
-            this.groupBoxMessageReceived.ResumeLayout(false);
+            this.groupBoxDevices.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxConnection)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -875,7 +875,7 @@ namespace PelleRio
 
         private System.Windows.Forms.Panel panelContent;
         private System.Windows.Forms.Button buttonScan;
-        private System.Windows.Forms.GroupBox groupBoxMessageReceived;
+        private System.Windows.Forms.GroupBox groupBoxDevices;
         private System.Windows.Forms.ListView listViewDevices;
         private System.Windows.Forms.TextBox textBoxIPAddress;
         private System.Windows.Forms.Label label3;
