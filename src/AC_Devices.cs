@@ -76,8 +76,7 @@ namespace PelleRio
             try
             {
                 IPEndPoint ep = new IPEndPoint(address, 0);
-                byte[] buf = udpClient.Receive(ref ep);
-                return buf;
+                return udpClient.Receive(ref ep);
             }
             catch (System.Exception) { }
             return null;
@@ -111,7 +110,7 @@ namespace PelleRio
                     }
                 }
             }
-            list.Add(IPAddress.Parse("255.255.255.255"));
+            list.Add(IPAddress.Broadcast);
             return list;
         }
 
@@ -559,11 +558,11 @@ namespace PelleRio
                         Array.Copy(binary_array, offset, buf, 0, blk);
                         ds.Send(buf);
                         offset += blk;
-                        int p = (int)((double)offset / (double)fsize * 100);
+                        int p = (int)((double)offset / fsize * 100);
                         worker.ReportProgress(p);
-                        byte[] txBuff = new byte[10];
-                        ds.Receive(txBuff);
-                        rep = Encoding.UTF8.GetString(txBuff, 0, txBuff.Length);
+                        byte[] rxBuff = new byte[10];
+                        ds.Receive(rxBuff);
+                        rep = Encoding.UTF8.GetString(rxBuff, 0, rxBuff.Length);
                     }
                     catch (System.Exception)
                     {
