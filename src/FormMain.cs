@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using System.Net.Sockets;
 using System.Drawing;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -30,7 +29,7 @@ namespace PelleRio
 
             labelStatus.Text = "Version " + Application.ProductVersion;
 
-            pictureBoxConnection.Image = PelleRio.Properties.Resources.connection_off;
+            pictureBoxConnection.Image = Resources.connection_off;
 
             textBoxSerial.BackColor = SystemColors.Control;
             textBoxSerial.ForeColor = Color.FromArgb(27, 80, 131);
@@ -179,7 +178,7 @@ namespace PelleRio
             }
 
             this.Cursor = Cursors.WaitCursor;
-            pictureBoxConnection.Image = PelleRio.Properties.Resources.connection_wait;
+            pictureBoxConnection.Image = Resources.connection_wait;
             // Refresh paints the cleared state right away, before the modal scanning dialog opens.
             pictureBoxConnection.Refresh();
 
@@ -223,12 +222,12 @@ namespace PelleRio
                 // Selecting the first row fires listViewDevices_SelectedIndexChanged, which fills
                 // in the device fields.
                 listViewDevices.Items[0].Selected = true;
-                pictureBoxConnection.Image = PelleRio.Properties.Resources.connection_on;
+                pictureBoxConnection.Image = Resources.connection_on;
             }
             else
             {
                 MessageBox.Show("No Ralrilix   board found!" + emptystr, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                pictureBoxConnection.Image = PelleRio.Properties.Resources.connection_off;
+                pictureBoxConnection.Image = Resources.connection_off;
             }
             listViewDevices.Focus();
             this.Cursor = Cursors.Arrow;
@@ -344,16 +343,16 @@ namespace PelleRio
                 return;
             }
 
-            System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            openFileDialog1.Filter = "bin files (*.bin)|*.bin|All files (*.*)|*.*";
-            openFileDialog1.FilterIndex = 1;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "bin files (*.bin)|*.bin|All files (*.*)|*.*";
+            openFileDialog.FilterIndex = 1;
 
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            if (openFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
 
-            FormUpdate formUpdate = new FormUpdate(ac_devices, listViewDevices.SelectedIndices[0], openFileDialog1.FileName, 4000);
+            FormUpdate formUpdate = new FormUpdate(ac_devices, listViewDevices.SelectedIndices[0], openFileDialog.FileName, 4000);
             formUpdate.StartPosition = FormStartPosition.CenterParent;
             formUpdate.ShowDialog(this);
             if (formUpdate.result)
