@@ -32,13 +32,13 @@ namespace PelleRio
             this.radioSetupManualIp = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.textBoxSetupServer = new System.Windows.Forms.TextBox();
-            this.label8 = new System.Windows.Forms.Label();
+            this.labelSetupServer = new System.Windows.Forms.Label();
             this.textBoxSetupGateway = new System.Windows.Forms.TextBox();
-            this.label7 = new System.Windows.Forms.Label();
+            this.labelSetupGateway = new System.Windows.Forms.Label();
             this.textBoxSetupNetmask = new System.Windows.Forms.TextBox();
-            this.label6 = new System.Windows.Forms.Label();
+            this.labelSetupNetmask = new System.Windows.Forms.Label();
             this.textBoxSetupIPAddress = new System.Windows.Forms.TextBox();
-            this.label5 = new System.Windows.Forms.Label();
+            this.labelSetupIPAddress = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.comboBoxSetupWiFiSSID = new System.Windows.Forms.ComboBox();
             this.checkBoxShow = new System.Windows.Forms.CheckBox();
@@ -52,13 +52,13 @@ namespace PelleRio
             this.radioSetupWiFiManualIp = new System.Windows.Forms.RadioButton();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.textBoxSetupWiFiServer = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelSetupWiFiServer = new System.Windows.Forms.Label();
             this.textBoxSetupWiFiGateway = new System.Windows.Forms.TextBox();
-            this.label4 = new System.Windows.Forms.Label();
+            this.labelSetupWiFiGateway = new System.Windows.Forms.Label();
             this.textBoxSetupWiFiNetmask = new System.Windows.Forms.TextBox();
-            this.label9 = new System.Windows.Forms.Label();
+            this.labelSetupWiFiNetmask = new System.Windows.Forms.Label();
             this.textBoxSetupWiFiIPAddress = new System.Windows.Forms.TextBox();
-            this.label10 = new System.Windows.Forms.Label();
+            this.labelSetupWiFiIPAddress = new System.Windows.Forms.Label();
             this.buttonWriteSetup = new System.Windows.Forms.Button();
             this.buttonErase = new System.Windows.Forms.Button();
             this.label14 = new System.Windows.Forms.Label();
@@ -278,13 +278,13 @@ namespace PelleRio
             // groupBox1
             // 
             this.groupBox1.Controls.Add(this.textBoxSetupServer);
-            this.groupBox1.Controls.Add(this.label8);
+            this.groupBox1.Controls.Add(this.labelSetupServer);
             this.groupBox1.Controls.Add(this.textBoxSetupGateway);
-            this.groupBox1.Controls.Add(this.label7);
+            this.groupBox1.Controls.Add(this.labelSetupGateway);
             this.groupBox1.Controls.Add(this.textBoxSetupNetmask);
-            this.groupBox1.Controls.Add(this.label6);
+            this.groupBox1.Controls.Add(this.labelSetupNetmask);
             this.groupBox1.Controls.Add(this.textBoxSetupIPAddress);
-            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.labelSetupIPAddress);
             this.groupBox1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.groupBox1.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
             this.groupBox1.Location = new System.Drawing.Point(8, 32);
@@ -302,16 +302,16 @@ namespace PelleRio
             this.textBoxSetupServer.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupServer.TabIndex = 7;
             // 
-            // label8
+            // labelSetupServer
             // 
-            this.label8.AutoSize = true;
-            this.label8.Enabled = false;
-            this.label8.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label8.Location = new System.Drawing.Point(11, 102);
-            this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(64, 13);
-            this.label8.TabIndex = 6;
-            this.label8.Text = "DNS Server";
+            this.labelSetupServer.AutoSize = true;
+            this.labelSetupServer.Enabled = false;
+            this.labelSetupServer.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupServer.Location = new System.Drawing.Point(11, 102);
+            this.labelSetupServer.Name = "labelSetupServer";
+            this.labelSetupServer.Size = new System.Drawing.Size(64, 13);
+            this.labelSetupServer.TabIndex = 6;
+            this.labelSetupServer.Text = "DNS Server";
             // 
             // textBoxSetupGateway
             // 
@@ -322,16 +322,16 @@ namespace PelleRio
             this.textBoxSetupGateway.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupGateway.TabIndex = 5;
             // 
-            // label7
+            // labelSetupGateway
             // 
-            this.label7.AutoSize = true;
-            this.label7.Enabled = false;
-            this.label7.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label7.Location = new System.Drawing.Point(11, 76);
-            this.label7.Name = "label7";
-            this.label7.Size = new System.Drawing.Size(49, 13);
-            this.label7.TabIndex = 4;
-            this.label7.Text = "Gateway";
+            this.labelSetupGateway.AutoSize = true;
+            this.labelSetupGateway.Enabled = false;
+            this.labelSetupGateway.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupGateway.Location = new System.Drawing.Point(11, 76);
+            this.labelSetupGateway.Name = "labelSetupGateway";
+            this.labelSetupGateway.Size = new System.Drawing.Size(49, 13);
+            this.labelSetupGateway.TabIndex = 4;
+            this.labelSetupGateway.Text = "Gateway";
             // 
             // textBoxSetupNetmask
             // 
@@ -342,16 +342,16 @@ namespace PelleRio
             this.textBoxSetupNetmask.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupNetmask.TabIndex = 3;
             // 
-            // label6
+            // labelSetupNetmask
             // 
-            this.label6.AutoSize = true;
-            this.label6.Enabled = false;
-            this.label6.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label6.Location = new System.Drawing.Point(11, 50);
-            this.label6.Name = "label6";
-            this.label6.Size = new System.Drawing.Size(49, 13);
-            this.label6.TabIndex = 2;
-            this.label6.Text = "Netmask";
+            this.labelSetupNetmask.AutoSize = true;
+            this.labelSetupNetmask.Enabled = false;
+            this.labelSetupNetmask.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupNetmask.Location = new System.Drawing.Point(11, 50);
+            this.labelSetupNetmask.Name = "labelSetupNetmask";
+            this.labelSetupNetmask.Size = new System.Drawing.Size(49, 13);
+            this.labelSetupNetmask.TabIndex = 2;
+            this.labelSetupNetmask.Text = "Netmask";
             // 
             // textBoxSetupIPAddress
             // 
@@ -362,16 +362,16 @@ namespace PelleRio
             this.textBoxSetupIPAddress.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupIPAddress.TabIndex = 1;
             // 
-            // label5
+            // labelSetupIPAddress
             // 
-            this.label5.AutoSize = true;
-            this.label5.Enabled = false;
-            this.label5.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label5.Location = new System.Drawing.Point(11, 24);
-            this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(57, 13);
-            this.label5.TabIndex = 0;
-            this.label5.Text = "IP address";
+            this.labelSetupIPAddress.AutoSize = true;
+            this.labelSetupIPAddress.Enabled = false;
+            this.labelSetupIPAddress.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupIPAddress.Location = new System.Drawing.Point(11, 24);
+            this.labelSetupIPAddress.Name = "labelSetupIPAddress";
+            this.labelSetupIPAddress.Size = new System.Drawing.Size(57, 13);
+            this.labelSetupIPAddress.TabIndex = 0;
+            this.labelSetupIPAddress.Text = "IP address";
             // 
             // tabPage2
             // 
@@ -509,13 +509,13 @@ namespace PelleRio
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.textBoxSetupWiFiServer);
-            this.groupBox3.Controls.Add(this.label2);
+            this.groupBox3.Controls.Add(this.labelSetupWiFiServer);
             this.groupBox3.Controls.Add(this.textBoxSetupWiFiGateway);
-            this.groupBox3.Controls.Add(this.label4);
+            this.groupBox3.Controls.Add(this.labelSetupWiFiGateway);
             this.groupBox3.Controls.Add(this.textBoxSetupWiFiNetmask);
-            this.groupBox3.Controls.Add(this.label9);
+            this.groupBox3.Controls.Add(this.labelSetupWiFiNetmask);
             this.groupBox3.Controls.Add(this.textBoxSetupWiFiIPAddress);
-            this.groupBox3.Controls.Add(this.label10);
+            this.groupBox3.Controls.Add(this.labelSetupWiFiIPAddress);
             this.groupBox3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.groupBox3.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
             this.groupBox3.Location = new System.Drawing.Point(8, 118);
@@ -533,16 +533,16 @@ namespace PelleRio
             this.textBoxSetupWiFiServer.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupWiFiServer.TabIndex = 7;
             // 
-            // label2
+            // labelSetupWiFiServer
             // 
-            this.label2.AutoSize = true;
-            this.label2.Enabled = false;
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label2.Location = new System.Drawing.Point(11, 102);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(64, 13);
-            this.label2.TabIndex = 6;
-            this.label2.Text = "DNS Server";
+            this.labelSetupWiFiServer.AutoSize = true;
+            this.labelSetupWiFiServer.Enabled = false;
+            this.labelSetupWiFiServer.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupWiFiServer.Location = new System.Drawing.Point(11, 102);
+            this.labelSetupWiFiServer.Name = "labelSetupWiFiServer";
+            this.labelSetupWiFiServer.Size = new System.Drawing.Size(64, 13);
+            this.labelSetupWiFiServer.TabIndex = 6;
+            this.labelSetupWiFiServer.Text = "DNS Server";
             // 
             // textBoxSetupWiFiGateway
             // 
@@ -553,16 +553,16 @@ namespace PelleRio
             this.textBoxSetupWiFiGateway.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupWiFiGateway.TabIndex = 5;
             // 
-            // label4
+            // labelSetupWiFiGateway
             // 
-            this.label4.AutoSize = true;
-            this.label4.Enabled = false;
-            this.label4.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label4.Location = new System.Drawing.Point(11, 76);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(49, 13);
-            this.label4.TabIndex = 4;
-            this.label4.Text = "Gateway";
+            this.labelSetupWiFiGateway.AutoSize = true;
+            this.labelSetupWiFiGateway.Enabled = false;
+            this.labelSetupWiFiGateway.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupWiFiGateway.Location = new System.Drawing.Point(11, 76);
+            this.labelSetupWiFiGateway.Name = "labelSetupWiFiGateway";
+            this.labelSetupWiFiGateway.Size = new System.Drawing.Size(49, 13);
+            this.labelSetupWiFiGateway.TabIndex = 4;
+            this.labelSetupWiFiGateway.Text = "Gateway";
             // 
             // textBoxSetupWiFiNetmask
             // 
@@ -573,16 +573,16 @@ namespace PelleRio
             this.textBoxSetupWiFiNetmask.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupWiFiNetmask.TabIndex = 3;
             // 
-            // label9
+            // labelSetupWiFiNetmask
             // 
-            this.label9.AutoSize = true;
-            this.label9.Enabled = false;
-            this.label9.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label9.Location = new System.Drawing.Point(11, 50);
-            this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(49, 13);
-            this.label9.TabIndex = 2;
-            this.label9.Text = "Netmask";
+            this.labelSetupWiFiNetmask.AutoSize = true;
+            this.labelSetupWiFiNetmask.Enabled = false;
+            this.labelSetupWiFiNetmask.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupWiFiNetmask.Location = new System.Drawing.Point(11, 50);
+            this.labelSetupWiFiNetmask.Name = "labelSetupWiFiNetmask";
+            this.labelSetupWiFiNetmask.Size = new System.Drawing.Size(49, 13);
+            this.labelSetupWiFiNetmask.TabIndex = 2;
+            this.labelSetupWiFiNetmask.Text = "Netmask";
             // 
             // textBoxSetupWiFiIPAddress
             // 
@@ -593,16 +593,16 @@ namespace PelleRio
             this.textBoxSetupWiFiIPAddress.Size = new System.Drawing.Size(108, 20);
             this.textBoxSetupWiFiIPAddress.TabIndex = 1;
             // 
-            // label10
+            // labelSetupWiFiIPAddress
             // 
-            this.label10.AutoSize = true;
-            this.label10.Enabled = false;
-            this.label10.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
-            this.label10.Location = new System.Drawing.Point(11, 24);
-            this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(57, 13);
-            this.label10.TabIndex = 0;
-            this.label10.Text = "IP address";
+            this.labelSetupWiFiIPAddress.AutoSize = true;
+            this.labelSetupWiFiIPAddress.Enabled = false;
+            this.labelSetupWiFiIPAddress.ForeColor = System.Drawing.Color.FromArgb(27, 80, 131);
+            this.labelSetupWiFiIPAddress.Location = new System.Drawing.Point(11, 24);
+            this.labelSetupWiFiIPAddress.Name = "labelSetupWiFiIPAddress";
+            this.labelSetupWiFiIPAddress.Size = new System.Drawing.Size(57, 13);
+            this.labelSetupWiFiIPAddress.TabIndex = 0;
+            this.labelSetupWiFiIPAddress.Text = "IP address";
             // 
             // buttonWriteSetup
             // 
@@ -885,13 +885,13 @@ namespace PelleRio
         private System.Windows.Forms.Button buttonErase;
         private System.Windows.Forms.Button buttonReboot;
         private System.Windows.Forms.TextBox textBoxSetupServer;
-        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label labelSetupServer;
         private System.Windows.Forms.TextBox textBoxSetupGateway;
-        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label labelSetupGateway;
         private System.Windows.Forms.TextBox textBoxSetupNetmask;
-        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label labelSetupNetmask;
         private System.Windows.Forms.TextBox textBoxSetupIPAddress;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label labelSetupIPAddress;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button buttonConnect;
         private System.Windows.Forms.PictureBox pictureBoxConnection;
@@ -908,13 +908,13 @@ namespace PelleRio
         private System.Windows.Forms.RadioButton radioSetupWiFiManualIp;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.TextBox textBoxSetupWiFiServer;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label labelSetupWiFiServer;
         private System.Windows.Forms.TextBox textBoxSetupWiFiGateway;
-        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label labelSetupWiFiGateway;
         private System.Windows.Forms.TextBox textBoxSetupWiFiNetmask;
-        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label labelSetupWiFiNetmask;
         private System.Windows.Forms.TextBox textBoxSetupWiFiIPAddress;
-        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label labelSetupWiFiIPAddress;
         private System.Windows.Forms.TextBox textBoxSetupWiFiPass;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label12;

@@ -239,10 +239,10 @@ namespace PelleRio
             textBoxSetupNetmask.Enabled = radioSetupManualIp.Checked;
             textBoxSetupGateway.Enabled = radioSetupManualIp.Checked;
             textBoxSetupServer.Enabled = radioSetupManualIp.Checked;
-            label5.Enabled = radioSetupManualIp.Checked;
-            label6.Enabled = radioSetupManualIp.Checked;
-            label7.Enabled = radioSetupManualIp.Checked;
-            label8.Enabled = radioSetupManualIp.Checked;
+            labelSetupIPAddress.Enabled = radioSetupManualIp.Checked;
+            labelSetupNetmask.Enabled = radioSetupManualIp.Checked;
+            labelSetupGateway.Enabled = radioSetupManualIp.Checked;
+            labelSetupServer.Enabled = radioSetupManualIp.Checked;
         }
 
         private void radioSetupWiFiManualIp_CheckedChanged(object sender, EventArgs e)
@@ -251,10 +251,10 @@ namespace PelleRio
             textBoxSetupWiFiNetmask.Enabled = radioSetupWiFiManualIp.Checked;
             textBoxSetupWiFiGateway.Enabled = radioSetupWiFiManualIp.Checked;
             textBoxSetupWiFiServer.Enabled = radioSetupWiFiManualIp.Checked;
-            label2.Enabled = radioSetupWiFiManualIp.Checked;
-            label4.Enabled = radioSetupWiFiManualIp.Checked;
-            label9.Enabled = radioSetupWiFiManualIp.Checked;
-            label10.Enabled = radioSetupWiFiManualIp.Checked;
+            labelSetupWiFiServer.Enabled = radioSetupWiFiManualIp.Checked;
+            labelSetupWiFiGateway.Enabled = radioSetupWiFiManualIp.Checked;
+            labelSetupWiFiNetmask.Enabled = radioSetupWiFiManualIp.Checked;
+            labelSetupWiFiIPAddress.Enabled = radioSetupWiFiManualIp.Checked;
         }
 
         private void checkBoxShow_CheckedChanged(object sender, EventArgs e)
