@@ -137,11 +137,11 @@ namespace Board
                 byte[] random = new byte[16];
                 new RNGCryptoServiceProvider().GetBytes(random);
                 string nonce = Hex(random);
-                Send(upload, from, "AUTH " + nonce);
+                Reply(upload, from, "AUTH " + nonce);
 
                 string[] auth = Encoding.UTF8.GetString(upload.Receive(ref from)).Trim().Split(' ');
                 bool authorized = auth.Length == 3 && auth[0] == "200" && auth[2] == Md5(Md5(key) + ":" + nonce + ":" + auth[1]);
-                Send(upload, from, authorized ? "OK" : "ER");
+                Reply(upload, from, authorized ? "OK" : "ER");
                 if (!authorized)
                 {
                     Console.WriteLine("Upload refused: authentication failed");
@@ -178,12 +178,6 @@ namespace Board
             {
                 Console.WriteLine("Upload failed: " + e.Message);
             }
-        }
-
-        static void Send(UdpClient udp, IPEndPoint to, string text)
-        {
-            byte[] buf = Encoding.UTF8.GetBytes(text);
-            udp.Send(buf, buf.Length, to);
         }
 
         static string Md5(string text)
